@@ -1,0 +1,10 @@
+using System.Runtime.InteropServices;
+
+namespace LandeZa.OpticsPro.Activation
+{
+    [StructLayout(LayoutKind.Sequential, Size = 24)]
+    internal struct FilmPack2Activation
+    {
+        private long internalObject;
+    }
+}
