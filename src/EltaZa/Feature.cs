@@ -51,6 +51,11 @@ namespace EltaZa
             m_feature = nativeFeature;
         }
 
+        ~Feature()
+        {
+            Dispose(false);
+        }
+
         public virtual unsafe FeatureType Type
         {
             get
@@ -60,6 +65,20 @@ namespace EltaZa
         }
 
         #region IDisposable Members
+
+        private void ManagedImpl()
+        {
+            NativeImpl();
+        }
+
+        private unsafe void NativeImpl()
+        {
+            if (!m_disposed)
+            {
+                Module1.DeleteFeature(m_feature);
+                m_disposed = true;
+            }
+        }
 
         [HandleProcessCorruptedStateExceptions]
         protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)

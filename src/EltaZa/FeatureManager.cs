@@ -8,6 +8,11 @@ namespace EltaZa
     {
         private static Lazy<FeatureManager> instance = new Lazy<FeatureManager>();
 
+        public FeatureManager()
+        {
+            Module1.SetFeatureManagerInitializedCallback(OnInitialized);
+        }
+
         private void OnInitialized()
         {
             RaiseInitialized();

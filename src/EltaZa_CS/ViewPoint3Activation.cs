@@ -1,7 +1,6 @@
 using System;
 using System.Runtime.CompilerServices;
 
-using LandeZa.CorrectionEngine.Interfaces;
 using LandeZa.PhotoLab.Activation;
 
 namespace EltaZa
@@ -21,8 +20,8 @@ namespace EltaZa
             EltaZa.Module1.sf();
         }
 
-        protected override unsafe LandeZa.PhotoLab.Activation.Activation* GetNativeActivation() {
-            return (LandeZa.PhotoLab.Activation.Activation*)EltaZa.Module1.se();
+        protected override unsafe LandeZa.OpticsPro.Activation.Activation* GetNativeActivation() {
+            return (LandeZa.OpticsPro.Activation.Activation*)EltaZa.Module1.se();
         }
 
         private static Lazy<ViewPoint3Activation> m_lazyInstance = new Lazy<ViewPoint3Activation>();

@@ -1,3 +1,4 @@
+using System;
 using System.Runtime.InteropServices;
 
 namespace EltaZa
@@ -26,6 +27,51 @@ namespace EltaZa
 
         bool ClockTamperingDetected { [return: MarshalAs(UnmanagedType.U1)] get; }
         void Invalidate();
+    }
+
+    public interface IOpticsProActivation : IActivation
+    {
+    }
+
+    public interface IFilmPack3Activation : IActivation
+    {
+        FilmPack3Edition DemoType { get; set; }
+    }
+
+    public interface ICameraBodyRestriction
+    {
+        [return: MarshalAs(UnmanagedType.U1)]
+        bool IsBodyAllowed(uint bodyId);
+
+        [return: MarshalAs(UnmanagedType.U1)]
+        bool IsBodySupported(uint bodyId);
+    }
+
+    public interface IFeature : IDisposable
+    {
+        FeatureType Type { get; }
+    }
+
+    public interface IFeatureManager
+    {
+        event Action Initialized;
+        bool IsInitialized { [return: MarshalAs(UnmanagedType.U1)] get; }
+    }
+
+    public interface IColorFilterRestriction
+    {
+    }
+
+    public interface IColorModeStyleRestriction
+    {
+    }
+
+    public interface IColorRenderingRestriction
+    {
+    }
+
+    public interface IGrainRenderingRestriction
+    {
     }
 
     #endregion
