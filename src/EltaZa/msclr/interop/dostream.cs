@@ -88,9 +88,8 @@ namespace msclr.interop
 
         public unsafe UnicodeStringMarshaler(char** toObject, string fromObject)
         {
-            IntPtr ip = Marshal.StringToHGlobalUni(fromObject);
-            _ip = ip;
-            *(long*)toObject = _ip.ToInt64();
+            _ip = Marshal.StringToHGlobalUni(fromObject);
+            *toObject = (char*)_ip;
         }
 
         private void FreeGlobalBuffer()
